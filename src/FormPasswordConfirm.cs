@@ -1,0 +1,10 @@
+namespace BidFileMaker
+{
+    public partial class FormPasswordConfirm : Form
+    {
+        public FormPasswordConfirm()
+        {
+            InitializeComponent();
+        }
+    }
+}
