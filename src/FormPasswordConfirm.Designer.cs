@@ -41,6 +41,7 @@ namespace BidFileMaker
             btnDo.TabIndex = 4;
             btnDo.Text = "确认并保存文件";
             btnDo.Type = AntdUI.TTypeMini.Primary;
+            btnDo.Click += btnDo_Click;
             // 
             // label7
             // 

@@ -6,5 +6,15 @@ namespace BidFileMaker
         {
             InitializeComponent();
         }
+
+        public string Password
+        {
+            get { return txtPassword.Text.Trim(); }
+        }
+
+        private void btnDo_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+        }
     }
 }

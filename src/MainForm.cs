@@ -48,6 +48,17 @@ namespace BidFileMaker
                 }
             }
 
+            FormPasswordConfirm confirm = new FormPasswordConfirm();
+            if (confirm.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            if (confirm.Password != txtPassword.Text.Trim())
+            {
+                MessageBox.Show("两次输入的加密密码不一致");
+                return;
+            }
+
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.DefaultExt = ".bfl";
             dialog.Filter = "BFL投标文件 (*.bfl)|*.bfl";

@@ -85,15 +85,14 @@ namespace BidFileMaker.utils
             {
                 if (unZippath == string.Empty)
                 {
-                    // For "d:\a\b.zip" this gives "d:\a\b/"; the trailing slash matters for the
-                    // directory lookup further down.
+                    // For "d:\a\b.zip" this gives "d:\a\b/".
                     unZippath = GetUnZipFilePath(zipFilePath);
                 }
                 //如果创建目录成功且压缩包路径存在
                 if (CreatePath(unZippath) && IsExistFilePath(zipFilePath))
                 {
                     //获取解压后的目录地址
-                    string directoryName = Path.GetDirectoryName(unZippath);
+                    string directoryName = unZippath;
                     //使用对应文件名生成文件流
                     using (ZipInputStream s = new ZipInputStream(File.OpenRead(zipFilePath)))
                     {
@@ -123,8 +122,6 @@ namespace BidFileMaker.utils
                         }
                         s.Close();
                         s.Dispose();
-                        // The returned path is unZippath as given, which may differ from
-                        // directoryName where the files were actually written.
                         return unZippath;
                     }
                 }
@@ -163,12 +160,10 @@ namespace BidFileMaker.utils
                     FileStream ZipFileStream = File.Create(zipFilePath);
                     using (ZipOutputStream s = new ZipOutputStream(ZipFileStream))
                     {
-                        ZipEntry entry = new ZipEntry(fileName);
-                        s.PutNextEntry(entry);
-                        // Level and password are set after PutNextEntry, so whether they affect
-                        // this first entry depends on SharpZipLib.
                         s.SetLevel(9);
                         s.Password = password;
+                        ZipEntry entry = new ZipEntry(fileName);
+                        s.PutNextEntry(entry);
                         byte[] buffer = new byte[2048];
                         var size = fileStreamObj.Read(buffer, 0, buffer.Length);
                         s.Write(buffer, 0, size);
@@ -268,8 +263,7 @@ namespace BidFileMaker.utils
         {
             //获取文件名并根据压缩包名替换新的文件夹名
             path = path.Replace(Path.GetFileName(path), Path.GetFileNameWithoutExtension(path));
-            // Adds a forward slash so that Path.GetDirectoryName in UnZips returns this folder
-            // itself.
+            // Ends the folder path with a forward slash.
             if (!path.EndsWith("/"))
             {
                 path += "/";
