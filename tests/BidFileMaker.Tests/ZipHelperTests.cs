@@ -25,10 +25,10 @@ namespace BidFileMaker.Tests
         public void FolderPackedAndUnpackedIntoNamedFolder()
         {
             File.WriteAllText(Path.Combine(dir, "in", "a.txt"), "alpha");
-            string archive = Path.Combine(dir, "f.zip");
+            string archive = Path.Combine(dir, "in") + ".zip";
             string target = Path.Combine(dir, "out");
 
-            Assert.Equal(archive, zip.ZipFiles(Path.Combine(dir, "in"), "pw", archive));
+            Assert.Equal(archive, zip.ZipFiles(Path.Combine(dir, "in"), "pw", ""));
             Assert.Equal(target, zip.UnZips(archive, "pw", target));
 
             Assert.Equal("alpha", File.ReadAllText(Path.Combine(target, "a.txt")));
@@ -40,15 +40,13 @@ namespace BidFileMaker.Tests
         {
             string file = Path.Combine(dir, "in", "a.pdf");
             File.WriteAllText(file, "alpha");
-            string archive = Path.Combine(dir, "one.zip");
-            string target = Path.Combine(dir, "out");
-            Directory.CreateDirectory(target);
+            string archive = Path.Combine(dir, "in", "a.zip");
 
-            Assert.Equal(archive, zip.ZipFile(file, "pw", archive));
+            Assert.Equal(archive, zip.ZipFile(file, "pw", ""));
 
-            Assert.Throws<ZipException>(() => zip.UnZip(target, archive, "wrong"));
-            zip.UnZip(target, archive, "pw");
-            Assert.Equal("alpha", File.ReadAllText(Path.Combine(target, "a.pdf")));
+            Assert.Throws<ZipException>(() => zip.UnZip(dir, archive, "wrong"));
+            Assert.Equal(Path.Combine(dir, "in", "a") + "/", zip.UnZips(archive, "pw", ""));
+            Assert.Equal("alpha", File.ReadAllText(Path.Combine(dir, "in", "a", "a.pdf")));
         }
 
         [Fact]
