@@ -263,7 +263,6 @@ namespace BidFileMaker.utils
         {
             //获取文件名并根据压缩包名替换新的文件夹名
             path = path.Replace(Path.GetFileName(path), Path.GetFileNameWithoutExtension(path));
-            // Ends the folder path with a forward slash.
             if (!path.EndsWith("/"))
             {
                 path += "/";
