@@ -48,7 +48,7 @@ namespace BidFileMaker
                 }
             }
 
-            FormPasswordConfirm confirm = new FormPasswordConfirm();
+            using FormPasswordConfirm confirm = new FormPasswordConfirm();
             if (confirm.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -59,7 +59,7 @@ namespace BidFileMaker
                 return;
             }
 
-            SaveFileDialog dialog = new SaveFileDialog();
+            using SaveFileDialog dialog = new SaveFileDialog();
             dialog.DefaultExt = ".bfl";
             dialog.Filter = "BFL投标文件 (*.bfl)|*.bfl";
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -88,9 +88,16 @@ namespace BidFileMaker
 
         private void txtPrice_KeyUp(object sender, KeyEventArgs e)
         {
+            string text = txtPrice.Text.Trim();
+            //清空或刚输入负号、小数点时还不是完整的数字，不提示错误
+            if (text == "" || text == "-" || text == ".")
+            {
+                labelRMB.Text = "";
+                return;
+            }
             try
             {
-                string amount = NumberToRMB.ConvertToChineseAmount(decimal.Parse(txtPrice.Text.Trim()));
+                string amount = NumberToRMB.ConvertToChineseAmount(decimal.Parse(text));
                 labelRMB.Text = amount;
             }
             catch

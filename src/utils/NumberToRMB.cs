@@ -39,10 +39,15 @@ namespace BidFileMaker.utils
                     result = ConvertGroupToChinese(group) + ChineseGroupUnits[groupIndex] + result;
                 }
                 integerPart /= 10000;
+                //高位还有数字而本组不足千（含整组为零）时，两组之间读“零”
+                if (integerPart > 0 && group < 1000 && result != "" && !result.StartsWith(ChineseNumbers[0]))
+                {
+                    result = ChineseNumbers[0] + result;
+                }
                 groupIndex++;
             }
 
-            return result + "元";
+            return (result == "" ? ChineseNumbers[0] : result) + "元";
         }
 
         private static string ConvertGroupToChinese(int group)

@@ -99,12 +99,18 @@ namespace BidFileMaker.utils
                         //解压密码
                         s.Password = password;
                         ZipEntry theEntry;
-                        // Entry names are used as file paths directly, so an archive with folder
-                        // entries or nested paths needs those folders to exist beforehand.
+                        // Folder entries, and the folders of nested entries, are created inside
+                        // the target folder.
                         while ((theEntry = s.GetNextEntry()) != null)
                         {
                             //拼接文件生存路径
-                            using (FileStream streamWriter = File.Create(GetEntryPath(directoryName, theEntry.Name)))
+                            string entryPath = GetEntryPath(directoryName, theEntry.Name);
+                            Directory.CreateDirectory(theEntry.IsDirectory ? entryPath : Path.GetDirectoryName(entryPath));
+                            if (theEntry.IsDirectory)
+                            {
+                                continue;
+                            }
+                            using (FileStream streamWriter = File.Create(entryPath))
                             {
                                 int size = 2048;
                                 byte[] data = new byte[size];
@@ -153,10 +159,10 @@ namespace BidFileMaker.utils
                     if (zipFilePath == string.Empty)
                     {
                         //根据文件获取压缩包地址
-                        zipFilePath = GetZipFilePath(dirFilePath.Replace(Path.GetExtension(dirFilePath), ""));
+                        zipFilePath = GetZipFilePath(Path.ChangeExtension(dirFilePath, null));
                     }
                     string fileName = Path.GetFileName(dirFilePath);
-                    FileStream fileStreamObj = new FileStream(dirFilePath, FileMode.Open, FileAccess.Read);
+                    using FileStream fileStreamObj = new FileStream(dirFilePath, FileMode.Open, FileAccess.Read);
                     FileStream ZipFileStream = File.Create(zipFilePath);
                     using (ZipOutputStream s = new ZipOutputStream(ZipFileStream))
                     {
@@ -374,7 +380,7 @@ namespace BidFileMaker.utils
         public void UnZip(string directoryName, string ZipedFile, string password)
         {
 
-            // Unlike UnZips, this method throws on failure and does not create directoryName.
+            // Unlike UnZips, this method throws on failure.
             using (FileStream ZipFile = new FileStream(ZipedFile, FileMode.Open, FileAccess.Read))
             {
                 using (ZipInputStream unStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(ZipFile))
@@ -383,7 +389,13 @@ namespace BidFileMaker.utils
                     ZipEntry unZipEntry;
                     while ((unZipEntry = unStream.GetNextEntry()) != null)
                     {
-                        using (FileStream unZipedFile = new FileStream(GetEntryPath(directoryName, unZipEntry.Name), FileMode.Create, FileAccess.Write))
+                        string entryPath = GetEntryPath(directoryName, unZipEntry.Name);
+                        Directory.CreateDirectory(unZipEntry.IsDirectory ? entryPath : Path.GetDirectoryName(entryPath));
+                        if (unZipEntry.IsDirectory)
+                        {
+                            continue;
+                        }
+                        using (FileStream unZipedFile = new FileStream(entryPath, FileMode.Create, FileAccess.Write))
                         {
                             int readUnZippedLen = 2048;
                             byte[] unZippedContent = new byte[2048];
@@ -414,7 +426,12 @@ namespace BidFileMaker.utils
                 {
                     string FilePath = fileItem.Path;
                     if (!File.Exists(FilePath))
+                    {
+                        //关闭并删除写了一半的压缩包
+                        ZipStream.Close();
+                        File.Delete(ZipedFile);
                         return $"文件不存在[{FilePath}]";
+                    }
                     FileStream file = File.OpenRead(FilePath);
                     // The whole file is loaded into memory, so its size is limited by available
                     // memory and array length.

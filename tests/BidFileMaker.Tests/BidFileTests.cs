@@ -69,8 +69,10 @@ namespace BidFileMaker.Tests
         {
             BidInfo bidInfo = new BidInfo();
             bidInfo.TechnicalBidFile = Path.Combine(dir, "gone.pdf");
+            string bfl = Path.Combine(dir, "bid.bfl");
 
-            Assert.Equal("文件不存在[" + bidInfo.TechnicalBidFile + "]", BidFileEncryption.Encrypt(bidInfo, "secret", Path.Combine(dir, "bid.bfl")));
+            Assert.Equal("文件不存在[" + bidInfo.TechnicalBidFile + "]", BidFileEncryption.Encrypt(bidInfo, "secret", bfl));
+            Assert.False(File.Exists(bfl));
         }
 
         [Fact]
@@ -84,6 +86,7 @@ namespace BidFileMaker.Tests
         public void PriceInChineseCapitalFigures()
         {
             Assert.Equal("壹万贰仟叁佰肆拾伍元陆角柒分", NumberToRMB.ConvertToChineseAmount(12345.67m));
+            Assert.Equal("壹万零壹元整", NumberToRMB.ConvertToChineseAmount(10001m));
         }
     }
 }

@@ -47,6 +47,32 @@ namespace BidFileMaker.Tests
             Assert.Throws<ZipException>(() => zip.UnZip(dir, archive, "wrong"));
             Assert.Equal(Path.Combine(dir, "in", "a") + "/", zip.UnZips(archive, "pw", ""));
             Assert.Equal("alpha", File.ReadAllText(Path.Combine(dir, "in", "a", "a.pdf")));
+
+            string bare = Path.Combine(dir, "in", "readme");
+            File.WriteAllText(bare, "beta");
+            Assert.Equal(bare + ".zip", zip.ZipFile(bare, "pw", ""));
+        }
+
+        [Fact]
+        public void FolderEntriesAndNestedFilesAreUnpacked()
+        {
+            string archive = Path.Combine(dir, "nested.zip");
+            using (ZipOutputStream s = new ZipOutputStream(File.Create(archive)))
+            {
+                s.Password = "pw";
+                s.PutNextEntry(new ZipEntry("empty/"));
+                s.PutNextEntry(new ZipEntry("sub/b.txt"));
+                s.Write(new byte[] { 66 }, 0, 1);
+            }
+
+            Assert.Equal(Path.Combine(dir, "out"), zip.UnZips(archive, "pw", Path.Combine(dir, "out")));
+            zip.UnZip(Path.Combine(dir, "out2"), archive, "pw");
+
+            foreach (string target in new[] { "out", "out2" })
+            {
+                Assert.True(Directory.Exists(Path.Combine(dir, target, "empty")));
+                Assert.Equal("B", File.ReadAllText(Path.Combine(dir, target, "sub", "b.txt")));
+            }
         }
 
         [Fact]
