@@ -105,11 +105,12 @@ namespace BidFileMaker.utils
                         {
                             //拼接文件生存路径
                             string entryPath = GetEntryPath(directoryName, theEntry.Name);
-                            Directory.CreateDirectory(theEntry.IsDirectory ? entryPath : Path.GetDirectoryName(entryPath));
                             if (theEntry.IsDirectory)
                             {
+                                Directory.CreateDirectory(entryPath);
                                 continue;
                             }
+                            Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
                             using (FileStream streamWriter = File.Create(entryPath))
                             {
                                 int size = 2048;
@@ -390,11 +391,12 @@ namespace BidFileMaker.utils
                     while ((unZipEntry = unStream.GetNextEntry()) != null)
                     {
                         string entryPath = GetEntryPath(directoryName, unZipEntry.Name);
-                        Directory.CreateDirectory(unZipEntry.IsDirectory ? entryPath : Path.GetDirectoryName(entryPath));
                         if (unZipEntry.IsDirectory)
                         {
+                            Directory.CreateDirectory(entryPath);
                             continue;
                         }
+                        Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
                         using (FileStream unZipedFile = new FileStream(entryPath, FileMode.Create, FileAccess.Write))
                         {
                             int readUnZippedLen = 2048;
