@@ -4,7 +4,6 @@ namespace BidFileMaker.utils
     {
         public static string Encrypt(BidInfo bidInfo, string password, string filePath)
         {
-            SharpZipLib zipHelper = new SharpZipLib();
             List<FileItem> files = new List<FileItem> {
             new FileItem("0_报价.txt",  "", bidInfo.Price.ToString()),
             new FileItem("1_资格性文件.pdf", bidInfo.CommercialBidFile, ""),

@@ -164,8 +164,7 @@ namespace BidFileMaker.utils
                     }
                     string fileName = Path.GetFileName(dirFilePath);
                     using FileStream fileStreamObj = new FileStream(dirFilePath, FileMode.Open, FileAccess.Read);
-                    FileStream ZipFileStream = File.Create(zipFilePath);
-                    using (ZipOutputStream s = new ZipOutputStream(ZipFileStream))
+                    using (ZipOutputStream s = new ZipOutputStream(File.Create(zipFilePath)))
                     {
                         s.SetLevel(9);
                         s.Password = password;
@@ -384,7 +383,7 @@ namespace BidFileMaker.utils
             // Unlike UnZips, this method throws on failure.
             using (FileStream ZipFile = new FileStream(ZipedFile, FileMode.Open, FileAccess.Read))
             {
-                using (ZipInputStream unStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(ZipFile))
+                using (ZipInputStream unStream = new ZipInputStream(ZipFile))
                 {
                     unStream.Password = password;
                     ZipEntry unZipEntry;
@@ -449,7 +448,7 @@ namespace BidFileMaker.utils
                 }
                 else if (!string.IsNullOrEmpty(fileItem.Content))  //文本
                 {
-                    byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(fileItem.Content);
+                    byte[] byteArray = Encoding.UTF8.GetBytes(fileItem.Content);
 
                     ZipEntry entry = new ZipEntry(fileItem.Name);
                     entry.DateTime = DateTime.Now;
