@@ -44,7 +44,7 @@ namespace BidFileMaker
             btnDo.TabIndex = 0;
             btnDo.Text = "保存加密投标文件";
             btnDo.Type = AntdUI.TTypeMini.Primary;
-            btnDo.Click += button1_Click;
+            btnDo.Click += btnDo_Click;
             // 
             // panel1
             // 

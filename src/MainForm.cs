@@ -24,7 +24,7 @@ namespace BidFileMaker
             return true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnDo_Click(object sender, EventArgs e)
         {
             if (!checkBidForm())
             {

@@ -54,7 +54,7 @@ namespace BidFileMaker.utils
         {
             string result = "";
             int unitIndex = 0;
-            bool hasZero = false;
+            bool hasNonZero = false;
 
             while (group > 0)
             {
@@ -62,14 +62,14 @@ namespace BidFileMaker.utils
                 if (digit > 0)
                 {
                     result = ChineseNumbers[digit] + ChineseUnits[unitIndex] + result;
-                    hasZero = true;
+                    hasNonZero = true;
                 }
                 else
                 {
-                    if (hasZero)
+                    if (hasNonZero)
                     {
                         result = ChineseNumbers[digit] + result;
-                        hasZero = false;
+                        hasNonZero = false;
                     }
                 }
                 group /= 10;

@@ -284,7 +284,7 @@ namespace BidFileMaker.utils
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        private Hashtable getAllFies(string path)
+        private Hashtable getAllFiles(string path)
         {
             // Keys are full file paths and values are LastWriteTime; a missing folder gives an
             // empty table.
@@ -367,7 +367,7 @@ namespace BidFileMaker.utils
         {
             Byte[] originalBytes;
             //将原始字符串转换为字节数组
-            originalBytes = ASCIIEncoding.Default.GetBytes(originalPassword);
+            originalBytes = Encoding.Default.GetBytes(originalPassword);
             //将字节数组转换为字符串
             return BitConverter.ToString(originalBytes);
         }
